@@ -50,6 +50,7 @@ public interface IOrderService
     /// With a bare body style, the JSON body is the order object itself, not one wrapped in a
     /// property named after the parameter.
     /// </summary>
+    [OperationContract]
     [WebInvoke(Method = "POST",
         UriTemplate = "SavePlaceOrder",
         BodyStyle = WebMessageBodyStyle.Bare,
@@ -60,6 +61,7 @@ public interface IOrderService
     /// <summary>
     /// The body is the receipt object itself, and the reply is a single string rather than a list.
     /// </summary>
+    [OperationContract]
     [WebInvoke(Method = "POST",
         UriTemplate = "PlaceReceipt",
         BodyStyle = WebMessageBodyStyle.Bare,
@@ -185,6 +187,7 @@ public interface IOrderService
     /// The same type is used for the request and the response. The reply carries the credential
     /// object back to the caller.
     /// </summary>
+    [OperationContract]
     [WebInvoke(Method = "POST",
      UriTemplate = "LoginCredentialsChecking",
      BodyStyle = WebMessageBodyStyle.Bare,
@@ -193,6 +196,7 @@ public interface IOrderService
     ObjLoginCredentialsChecking LoginCredentialsChecking(ObjLoginCredentialsChecking olcc);
 
 
+    [OperationContract]
     [WebGet(UriTemplate = "/WeborderMobileMenuList/{usertype}", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
     List<objWeborderMobileMenuList> WeborderMobileMenuList(string usertype);
 }
