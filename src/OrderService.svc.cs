@@ -102,7 +102,7 @@ public class OrderService : IOrderService
 
     public List<PlaseOrderResponce> SavePlaceOrder(LOrderContract order)
     {
-        var responce = new PlaseOrderResponce { CompanyID = order.CompanyID, TranYear = order.TranYear };
+        var response = new PlaseOrderResponce { CompanyID = order.CompanyID, TranYear = order.TranYear };
         try
         {
             int.Parse(order.TranYear);
@@ -118,15 +118,15 @@ public class OrderService : IOrderService
                 foreach (var item in order.Items)
                     Query<object>(con, "INSERT INTO OrderItem VALUES (?, ?, ?, ?, ?, ?)", order.CompanyID, seqNo, order.TranYear, item.Code, Number(item.Qty), Number(item.Rate));
                 tran.Commit();
-                responce.SeqNo = seqNo;
+                response.SeqNo = seqNo;
             }
-            responce.successmessage = "Order saved";
+            response.successmessage = "Order saved";
         }
         catch (Exception ex)
         {
-            responce.errormessage = ex.Message;
+            response.errormessage = ex.Message;
         }
-        return new List<PlaseOrderResponce> { responce };
+        return new List<PlaseOrderResponce> { response };
     }
 
     public List<OrderList> GetOrderList(string usertype, string code, string fromdate, string todate)
