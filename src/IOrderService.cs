@@ -67,7 +67,7 @@ public interface IOrderService
         BodyStyle = WebMessageBodyStyle.Bare,
         ResponseFormat = WebMessageFormat.Json,
         RequestFormat = WebMessageFormat.Json)]
-    string PlaceReceipt(LReceipt order);
+    string PlaceReceipt(LReceipt receipt);
 
     /// <summary>
     /// The template ends in a slash, so clients must request this path exactly as written.

@@ -136,12 +136,12 @@ public class OrderService : IOrderService
     public List<OrderItemList> GetOrderItemList(string soh_seqno, string soh_companyid, string soh_tranyear)
         => Query<OrderItemList>("SELECT * FROM OrderItem WHERE SeqNo = ? AND CompanyID = ? AND TranYear = ?", int.Parse(soh_seqno), soh_companyid, int.Parse(soh_tranyear));
 
-    public string PlaceReceipt(LReceipt order)
+    public string PlaceReceipt(LReceipt receipt)
     {
         try
         {
             Query<object>("INSERT INTO Receipt VALUES (?, ?, ?, ?, ?, " + Now + ")",
-                order.CompanyID, order.CustCode, order.UserID, Date(order.ReceiptDate), Number(order.Amount));
+                receipt.CompanyID, receipt.CustCode, receipt.UserID, Date(receipt.ReceiptDate), Number(receipt.Amount));
             return "Receipt saved";
         }
         catch (Exception ex)

@@ -1,4 +1,4 @@
-// Stand-in for the ExcelLibrary package, which no registry here serves: only its namespace is named.
+// Stand-in for the ExcelLibrary package, not served here: only its namespace is named.
 namespace ExcelLibrary.SpreadSheet
 {
 }
